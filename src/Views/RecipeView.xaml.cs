@@ -22,7 +22,7 @@ namespace Przepisy.Views
 
         private void ButtonAddRecipe_Click(object sender, RoutedEventArgs e)
         {
-            if (InputName.Text == null || InputDescription.Text == null)
+            if (string.IsNullOrEmpty(InputName.Text) || string.IsNullOrEmpty(InputDescription.Text))
             {
                 return;
             }
