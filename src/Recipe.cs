@@ -1,4 +1,3 @@
-using Przepisy.Models;
 using System.ComponentModel;
 
 namespace Przepisy
